@@ -31,7 +31,7 @@ public class iTween : MonoBehaviour {
 
 	void Update() {
 		elapsed += Time.deltaTime;
-		// Frames of 0.02f add up a hair short: a 1.2 s tween ends on its 60th frame.
+		// Frames of 0.02f add up a hair short: a 1.2 s tween ends on frame 60.
 		if (elapsed > time - 0.001f) elapsed = time;
 		Vector3 v = Vector3.Lerp(from, to, elapsed / time);
 		if (rotate) transform.localEulerAngles = v; else transform.localPosition = v;
