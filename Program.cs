@@ -1,4 +1,4 @@
-// The start: the Unity player's part, with the scene that the scripts expect built in code.
+// The start: the Unity player's part, with the scene the scripts expect built in code.
 using System;
 using UnityEngine;
 
@@ -13,7 +13,7 @@ public static class Program {
 		leg.particleFootDust = new GameObject("FootDust");
 		new GameObject("Leg") { transform = { parent = walker.transform } }.AddComponent<TweenScale>();
 
-		Player.Run(0.02f);
+		Player.Run(Time.deltaTime);
 		pickups.SpawnCoin(1);
 		pickups.SpawnCoin(2);
 		for (int i = 0; i < 2; i++) {
